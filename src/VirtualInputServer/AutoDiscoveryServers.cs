@@ -75,7 +75,7 @@ namespace VirtualInputServer
 			Socket response = new Socket(AddressFamily.InterNetwork,SocketType.Dgram, ProtocolType.Udp);
 			// Replies go to the sender's address on port 60923, not the port the request came
 			// from, so clients must listen on that fixed port.
-			IPEndPoint dest = new IPEndPoint(remote_ep.Address, port + 1); // split between our servers and clients
+			IPEndPoint dest = new IPEndPoint(remote_ep.Address, port + 1000); // split between our servers and clients
 
 			// Reply is the response prefix followed directly by the machine name, with no
 			// separator.
