@@ -46,7 +46,7 @@ namespace Bespoke.Common.Osc
 		public event EventHandler<ExceptionEventArgs> ReceiveErrored;
 
 		/// <summary>
-		/// When set, only registered methods would be raised; no method is ever registered here.
+		/// When set, only messages to registered methods are raised; this stand-in registers none.
 		/// </summary>
 		public bool FilterRegisteredMethods { get; set; }
 

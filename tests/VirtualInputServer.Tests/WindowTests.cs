@@ -28,9 +28,10 @@ namespace VirtualInputServer.Tests
 		[Fact]
 		public void ChangedSettingsComeBackAtNextStart()
 		{
+			app.On(() => app.Get<RadioButton>("radioButtonPen").Checked = true);
+			Assert.True(app.On(() => app.Get<GroupBox>("groupBoxPen").Visible && !app.Get<GroupBox>("groupBoxMouse").Visible));
 			app.On(() =>
 			{
-				app.Get<RadioButton>("radioButtonPen").Checked = true;
 				app.Get<RadioButton>("radioButtonMouse").Checked = true;
 				app.Get<RadioButton>("radioButtonPenOptionAll").Checked = true;
 				app.Get<RadioButton>("radioButtonPenOptionPrimary").Checked = true;
