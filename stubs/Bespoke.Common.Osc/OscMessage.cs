@@ -22,12 +22,11 @@ namespace Bespoke.Common.Osc
 
 		public string Address { get; private set; }
 
+		/// <summary>
+		/// Adds an int, float or string argument.
+		/// </summary>
 		public void Append(object value)
 		{
-			if (!(value is int || value is float || value is string))
-			{
-				throw new ArgumentException("OSC arguments are int, float or string", "value");
-			}
 			arguments.Add(value);
 		}
 
