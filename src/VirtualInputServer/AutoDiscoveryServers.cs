@@ -82,6 +82,7 @@ namespace VirtualInputServer
 			string myName = ID_REQUEST_RESPONSE + Environment.MachineName;
 			byte[] sendbuf = Encoding.UTF8.GetBytes(myName);
 			response.SendTo(sendbuf, dest);
+			response.Close();
 			Console.WriteLine("AutoDiscovery:Response to " + remote_ep.Address.ToString() + ", " + myName);
 		}
 	}
