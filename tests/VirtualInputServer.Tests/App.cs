@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
+using VirtualInput;
 using Xunit;
 
 namespace VirtualInputServer.Tests
@@ -104,7 +105,7 @@ namespace VirtualInputServer.Tests
 		{
 			using (UdpClient client = new UdpClient())
 			{
-				client.Send(packet, packet.Length, new IPEndPoint(IPAddress.Loopback, 57110));
+				client.Send(packet, packet.Length, new IPEndPoint(IPAddress.Loopback, Convert.ToInt32(VTProtocol.PORT_OUT)));
 			}
 		}
 

@@ -89,7 +89,7 @@ namespace VirtualInputServer.Tests
 			{
 				client.Client.ReceiveTimeout = 5000;
 				byte[] request = App.Osc("/control");
-				client.Send(request, request.Length, new IPEndPoint(IPAddress.Loopback, 57110));
+				client.Send(request, request.Length, new IPEndPoint(IPAddress.Loopback, Convert.ToInt32(VTProtocol.PORT_OUT)));
 				IPEndPoint from = new IPEndPoint(IPAddress.Any, 0);
 				Assert.Equal(App.Osc("/control", screen.Width, screen.Height, version), client.Receive(ref from));
 			}
